@@ -19,8 +19,7 @@ namespace MelmeVik.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            // Reads a different key from the LibraryPath one that SetComponentLibaryPath writes.
-            string cname = GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPathFull", "").ToString();
+            string cname = GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPath", "").ToString();
             return cname;
         }
         public static void SetComponentLibaryPath(string path)

@@ -1,20 +1,10 @@
 using System.Linq.Expressions;
 using System.Security.AccessControl;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Electrical;
-using MelmeVik.Revit.UnitUtilities;
-using MelmeVik.Revit.ElementExtentions;
 using MelmeVik.Geometry;
 using Autodesk.Revit.UI;
 using System;
-using MelmeVik.CollectionExtensions;
-using MelmeVik.ElementUtils;
-using MelmeVik.GlobalConstants;
 using MelmeVik.GeometryAnalyzer;
-using MelmeVik.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers.SortMarkConditions;
 using System.Xaml;
 
 namespace MelmeVik.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers

@@ -1,0 +1,8 @@
+namespace MelmeVik.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One cut of an element.
+/// </summary>
+public class CutInfo
+{
+}

@@ -1,0 +1,8 @@
+namespace MelmeVik.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One face of an element.
+/// </summary>
+public class FaceInfo
+{
+}

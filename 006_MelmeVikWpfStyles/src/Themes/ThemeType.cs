@@ -1,0 +1,8 @@
+namespace MelmeVik.Wpf.Styles
+{
+  public enum ThemeType
+  {
+    Light,
+    Dark
+  }
+}

@@ -1,0 +1,68 @@
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using MelmeVik.Utilities.AppDomainUtils;
+
+namespace Ac.Mui
+{
+    /// <summary>
+    /// Localised texts from the string tables of an assembly, in the session's desired language.
+    /// </summary>
+    public static class Localization
+    {
+        /// <summary>
+        /// The text of the code in the assembly's string tables, in the language of
+        /// ConfigAppDomain.GetDesiredLanguage(), else the default value.
+        /// </summary>
+        public static string GetString(Assembly asm, string mlCode, string defaultValue)
+        {
+            if (string.IsNullOrEmpty(mlCode))
+            {
+                return defaultValue;
+            }
+            var culture = CultureInfo.GetCultureInfo(ConfigAppDomain.GetDesiredLanguage());
+            // WPF's compiled views (.g.resources) hold no strings.
+            var tables = asm.GetManifestResourceNames()
+                .Where(name => name.EndsWith(".resources") && !name.EndsWith(".g.resources"));
+            foreach (var table in tables)
+            {
+                var text = new ResourceManager(table.Substring(0, table.Length - ".resources".Length), asm).GetString(mlCode, culture);
+                if (text != null)
+                {
+                    return text;
+                }
+            }
+            return defaultValue;
+        }
+
+        /// <summary>
+        /// The text of the code in the calling assembly, else the code itself.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetString(string mlCode)
+        {
+            return GetString(Assembly.GetCallingAssembly(), mlCode, mlCode);
+        }
+
+        /// <summary>
+        /// Replaces the text of the container and of every control in it that is a code of the
+        /// container's assembly with the localised text.
+        /// </summary>
+        public static void SetControlsText(Control container)
+        {
+            SetControlsText(container, container.GetType().Assembly);
+        }
+
+        private static void SetControlsText(Control control, Assembly asm)
+        {
+            control.Text = GetString(asm, control.Text, control.Text);
+            foreach (Control child in control.Controls)
+            {
+                SetControlsText(child, asm);
+            }
+        }
+    }
+}

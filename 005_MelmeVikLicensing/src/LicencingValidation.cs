@@ -18,7 +18,7 @@ namespace MelmeVik.Licensing
          {
 
             #region Licence management *****************************************************
-            // An invalid licence starts nothing and shows no message.
+            // An invalid licence starts nothing; the licence check shows the warning.
             if (Licenses.IsSpLicenceValid(checkSoftwarePotentialLicencing))
             {
                // Start protected program

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using MelmeVik.Common.ValueProviders;
+using MelmeVik.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+
+namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
+{
+    /// <summary>
+    /// Dimensions the extent of an element in a view.
+    /// </summary>
+    public class ElementMeasurerGeneric
+    {
+        private readonly UIDocument _uiDoc;
+        private readonly IValueProvider<View> _viewProvider;
+
+        /// <summary>
+        /// Measures in the document's active view.
+        /// </summary>
+        public ElementMeasurerGeneric(UIDocument uiDoc)
+        {
+            _uiDoc = uiDoc;
+        }
+
+        /// <summary>
+        /// Measures in the view that the provider gives.
+        /// </summary>
+        public ElementMeasurerGeneric(UIDocument uiDoc, IValueProvider<View> viewProvider)
+        {
+            _uiDoc = uiDoc;
+            _viewProvider = viewProvider;
+        }
+
+        public Dimensioner Dimensioner { get; } = new Dimensioner();
+
+        /// <summary>
+        /// Creates, in a transaction, the dimension of the element's extent along the view's right
+        /// direction, from its bounding box, and returns the created dimensions: none when the
+        /// element has no extent in the view.
+        /// </summary>
+        public IList<Dimension> MeasureElement(Element element, ElementMeasureRule rule, View view)
+        {
+            var result = new List<Dimension>();
+            view = view ?? (_viewProvider != null ? _viewProvider.GetValue() : _uiDoc.ActiveView);
+            var box = element.get_BoundingBox(view);
+            if (box == null)
+            {
+                return result;
+            }
+
+            var direction = view.RightDirection;
+            var length = (box.Max - box.Min).DotProduct(direction);
+            if (System.Math.Abs(length) < 1e-9)
+            {
+                return result;
+            }
+
+            using (var transaction = new Transaction(_uiDoc.Document, "Measure element"))
+            {
+                transaction.Start();
+                result.Add(Dimensioner.CreateDimension(view, element, box.Min, box.Min + direction * length));
+                transaction.Commit();
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using MelmeVik.ElementExtentions;
+using MelmeVik.ProgressBar;
+using MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+using MelmeVik.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+using MelmeVik.Revit.FramingDimensioning.DataAccess.Repositories;
+using MelmeVik.Revit.TrussRT;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class ElementMeasuringTests
+    {
+        [Fact]
+        public void Measure_GivesOneDimensionOfTheElementsLength_WithTheRepositorysType()
+        {
+            var document = new Document();
+            document.ActiveView = document.AddElement(new View());
+            var dimensionType = document.AddElement(new DimensionType { Name = "Linear 2.5mm" });
+            var beam = document.AddElement(new Element { BoundingBox = new BoundingBoxXYZ { Min = new XYZ(1, 0, 0), Max = new XYZ(13, 0.5, 1) } });
+            var uiApp = new UIApplication(new UIDocument(document));
+            var measurer = new SingleElementMeasurerGeneric(new DocumentContainer(uiApp, false, true),
+                new ElementMeasureRule { DimensionType = dimensionType },
+                new DimensionTypesRepository(document), null);
+
+            var dimension = measurer.Measure(beam).Single();
+
+            Assert.Equal(12, dimension.Value.Value, 9);
+            Assert.Same(dimensionType, dimension.DimensionType);
+            Assert.Same(document.ActiveView, dimension.View);
+            Assert.Null(measurer.Measure(null));
+        }
+    }
+
+    public class TrussRtTests
+    {
+        private static FamilyInstance AddInstance(Document document, string familyName)
+        {
+            var family = document.AddElement(new Family { Name = familyName });
+            return document.AddElement(new FamilyInstance { Symbol = document.AddElement(new FamilySymbol { Family = family }) });
+        }
+
+        private static UIApplication Select(Document document, params Element[] selected)
+        {
+            var uiDocument = new UIDocument(document);
+            uiDocument.Selection.SetElementIds(selected.Select(e => e.Id).ToList());
+            return new UIApplication(uiDocument);
+        }
+
+        [Fact]
+        public void Modify3DGrid_ChangesTheFirstSelectedGridOnly()
+        {
+            var document = new Document();
+            var other = AddInstance(document, "Beam");
+            var grid = AddInstance(document, "3D RT Grid Roof");
+            var secondGrid = AddInstance(document, "3D RT Grid Floor");
+
+            new Core(Select(document, other, grid, secondGrid)).Modify3DGridInSelection(true, "Howe");
+
+            Assert.Equal("Howe", grid.LookupParameter("trussmode").AsString());
+            Assert.Equal(1, grid.LookupParameter("auto").AsInteger());
+            Assert.False(other.LookupParameter("trussmode").HasValue);
+            Assert.False(secondGrid.LookupParameter("trussmode").HasValue);
+        }
+
+        [Fact]
+        public void Modify3DGrid_WithNoGridSelected_ChangesNothing()
+        {
+            var document = new Document();
+            var other = AddInstance(document, "Beam");
+
+            new Core(Select(document, other)).Modify3DGridInSelection(false, "Fink");
+
+            Assert.False(other.LookupParameter("trussmode").HasValue);
+            Assert.Equal("No 3D grid is selected.", Progress.StatusText);
+        }
+
+        [Fact]
+        public void TrussRtCommand_RunByTheHost_IsRefusedByTheLicenceCheck()
+        {
+            using (var dialogs = new DialogCloser())
+            {
+                Assert.Equal(0, RevitHost.Program.Main(new[] { "true", "Howe", "3D RT Grid Roof" }));
+
+                Assert.EndsWith("You don't have a license for this feature. Please check your Licensing Status.", dialogs.Shown.Single());
+            }
+        }
+    }
+}

@@ -4,7 +4,6 @@ using MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewM
 using MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Common;
 using MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using MelmeVik.Revit.FramingExtensions4D.Classes.Mark;
 using MelmeVik.Revit.FramingExtensions4D.Classes.Utils;
 using MelmeVik.Revit.FramingExtensions4D.Forms.RP;
 using MelmeVik.Wpf.Extensions.ObservableCollections;

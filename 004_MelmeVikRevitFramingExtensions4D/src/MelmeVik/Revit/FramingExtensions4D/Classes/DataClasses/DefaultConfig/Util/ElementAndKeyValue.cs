@@ -1,5 +1,4 @@
 using MelmeVik.ElementExtentions.StorageClasses;
-using MelmeVik.CollectionExtensions;
 using Autodesk.Revit.DB;
 
 namespace MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Util

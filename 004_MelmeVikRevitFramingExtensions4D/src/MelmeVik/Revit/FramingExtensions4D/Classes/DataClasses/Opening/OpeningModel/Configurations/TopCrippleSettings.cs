@@ -1,0 +1,12 @@
+namespace MelmeVik.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations
+{
+    /// <summary>
+    /// Settings of the cripple studs above an opening.
+    /// </summary>
+    public class TopCrippleSettings
+    {
+        public bool PlaceTopCripples { get; set; }
+
+        public double MaxSpacing { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    /// <summary>
+    /// A sheathing configuration.
+    /// </summary>
+    public class SheathingConfigurationVM
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MelmeVik.ElementExtentions.StorageClasses
+{
+    /// <summary>
+    /// A key and value kept on an element.
+    /// </summary>
+    public class KeyValue
+    {
+    }
+}

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace MelmeVik.Revit.FramingDimensioning.DataAccess.Repositories
@@ -20,6 +22,14 @@ namespace MelmeVik.Revit.FramingDimensioning.DataAccess.Repositories
         public DimensionType GetDimensionType(ElementId id)
         {
             return _doc.GetElement(id) as DimensionType;
+        }
+
+        /// <summary>
+        /// All dimension types of the document.
+        /// </summary>
+        public IList<DimensionType> GetDimensionTypes()
+        {
+            return new FilteredElementCollector(_doc).OfClass(typeof(DimensionType)).Cast<DimensionType>().ToList();
         }
     }
 }

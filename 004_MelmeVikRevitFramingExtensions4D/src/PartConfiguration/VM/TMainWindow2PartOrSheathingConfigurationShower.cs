@@ -24,7 +24,6 @@ using MelmeVik.Revit.FramingExtensions4D.Classes.Parts.PartType;
 using MelmeVik.Revit.FramingExtensions4D.Classes.Parts.Split.Modify;
 using Autodesk.Revit.DB;
 using MelmeVik.CommonControls.UI.TreeConfiguration.Classes;
-using MelmeVik.Revit.FramingExtensions4D.Parts.Revit.Creation.PartCreators;
 
 namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {

@@ -1,4 +1,5 @@
 using MelmeVik.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
+using MelmeVik.Wpf.Extensions.Base;
 using MelmeVik.Wpf.Extensions.ObservableCollections;
 
 namespace MelmeVik.CommonControls.UI.TreeConfiguration.Classes
@@ -6,8 +7,10 @@ namespace MelmeVik.CommonControls.UI.TreeConfiguration.Classes
     /// <summary>
     /// A node of the settings tree with its tabs.
     /// </summary>
-    public class TreeViewNodeProvider
+    public class TreeViewNodeProvider : NotifyPropertyChangedBase
     {
+        private bool _isVisible = true;
+
         public TreeViewNodeProvider(string name, ObservableCollectionEx<ITreeViewTabProvider> tabsProvider, string tag)
         {
             Name = name;
@@ -22,5 +25,11 @@ namespace MelmeVik.CommonControls.UI.TreeConfiguration.Classes
         public string ImageResourceName { get; set; }
 
         public ObservableCollectionEx<ITreeViewTabProvider> TabsProvider { get; }
+
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { SetProperty(ref _isVisible, value); }
+        }
     }
 }

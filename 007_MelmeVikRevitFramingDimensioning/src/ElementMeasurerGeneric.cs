@@ -17,13 +17,12 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         /// <summary>
         /// Measures in the document's active view.
         /// </summary>
-        public ElementMeasurerGeneric(UIDocument uiDoc)
+        public ElementMeasurerGeneric(UIDocument uiDoc) : this(uiDoc, null)
         {
-            _uiDoc = uiDoc;
         }
 
         /// <summary>
-        /// Measures in the view that the provider gives.
+        /// Measures in the view that the provider gives, if any.
         /// </summary>
         public ElementMeasurerGeneric(UIDocument uiDoc, IValueProvider<View> viewProvider)
         {

@@ -1,34 +1,15 @@
 using System;
-using System.Windows.Input;
+using MelmeVik.Wpf.Extensions.Base;
 
 namespace MelmeVik.Wpf.Extensions
 {
     /// <summary>
     /// A command that always runs its action.
     /// </summary>
-    public class RelayCommandWithRS : ICommand
+    public class RelayCommandWithRS : RelayCommand
     {
-        private readonly Action<object> _execute;
-
-        public RelayCommandWithRS(Action<object> execute)
+        public RelayCommandWithRS(Action<object> execute) : base(execute)
         {
-            _execute = execute;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { }
-            remove { }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public void Execute(object parameter)
-        {
-            _execute(parameter);
         }
     }
 }

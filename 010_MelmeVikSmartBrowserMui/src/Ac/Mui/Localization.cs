@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,12 @@ namespace Ac.Mui
     public static class Localization
     {
         /// <summary>
+        /// The string tables of each assembly asked so far. WPF's compiled views (.g.resources) hold
+        /// no strings.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Assembly, ResourceManager[]> StringTables = new ConcurrentDictionary<Assembly, ResourceManager[]>();
+
+        /// <summary>
         /// The text of the code in the assembly's string tables, in the language of
         /// ConfigAppDomain.GetDesiredLanguage(), else the default value.
         /// </summary>
@@ -24,12 +31,13 @@ namespace Ac.Mui
                 return defaultValue;
             }
             var culture = CultureInfo.GetCultureInfo(ConfigAppDomain.GetDesiredLanguage());
-            // WPF's compiled views (.g.resources) hold no strings.
-            var tables = asm.GetManifestResourceNames()
-                .Where(name => name.EndsWith(".resources") && !name.EndsWith(".g.resources"));
+            var tables = StringTables.GetOrAdd(asm, assembly => assembly.GetManifestResourceNames()
+                .Where(name => name.EndsWith(".resources") && !name.EndsWith(".g.resources"))
+                .Select(name => new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly))
+                .ToArray());
             foreach (var table in tables)
             {
-                var text = new ResourceManager(table.Substring(0, table.Length - ".resources".Length), asm).GetString(mlCode, culture);
+                var text = table.GetString(mlCode, culture);
                 if (text != null)
                 {
                     return text;

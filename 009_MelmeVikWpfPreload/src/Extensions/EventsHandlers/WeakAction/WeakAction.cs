@@ -4,52 +4,59 @@ using System.Reflection;
 namespace MelmeVik.Wpf.Extensions.EventsHandlers.WeakAction
 {
     /// <summary>
-    /// An action whose target is held weakly, so it does not keep its owner alive; once the owner
-    /// is collected, the action does nothing.
+    /// A delegate whose target is held weakly, so it does not keep its owner alive; once the owner
+    /// is collected, it is not invoked any more.
     /// </summary>
-    public class WeakAction<T>
+    public abstract class WeakDelegate
     {
         private readonly WeakReference _target;
         private readonly MethodInfo _method;
 
-        public WeakAction(Action<T> action)
+        protected WeakDelegate(Delegate method)
         {
-            _target = action.Target == null ? null : new WeakReference(action.Target);
-            _method = action.Method;
+            _target = method.Target == null ? null : new WeakReference(method.Target);
+            _method = method.Method;
         }
 
-        public void Execute(T parameter)
+        /// <summary>
+        /// Invokes the method unless its owner was collected; then it gives false.
+        /// </summary>
+        protected bool TryInvoke(object[] parameters, out object result)
         {
             var target = _target?.Target;
-            if (_target == null || target != null)
-            {
-                _method.Invoke(target, new object[] { parameter });
-            }
+            var alive = _target == null || target != null;
+            result = alive ? _method.Invoke(target, parameters) : null;
+            return alive;
         }
     }
 
     /// <summary>
-    /// A function whose target is held weakly; once the owner is collected, it gives the default.
+    /// An action held weakly; once its owner is collected, it does nothing.
     /// </summary>
-    public class WeakFunc<TResult>
+    public class WeakAction<T> : WeakDelegate
     {
-        private readonly WeakReference _target;
-        private readonly MethodInfo _method;
-
-        public WeakFunc(Func<TResult> func)
+        public WeakAction(Action<T> action) : base(action)
         {
-            _target = func.Target == null ? null : new WeakReference(func.Target);
-            _method = func.Method;
+        }
+
+        public void Execute(T parameter)
+        {
+            TryInvoke(new object[] { parameter }, out _);
+        }
+    }
+
+    /// <summary>
+    /// A function held weakly; once its owner is collected, it gives the default.
+    /// </summary>
+    public class WeakFunc<TResult> : WeakDelegate
+    {
+        public WeakFunc(Func<TResult> func) : base(func)
+        {
         }
 
         public TResult Execute()
         {
-            var target = _target?.Target;
-            if (_target == null || target != null)
-            {
-                return (TResult)_method.Invoke(target, null);
-            }
-            return default;
+            return TryInvoke(null, out var result) ? (TResult)result : default;
         }
     }
 }

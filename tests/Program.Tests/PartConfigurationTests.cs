@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes;
@@ -12,29 +10,12 @@ using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
 using MelmeVik.Revit.FramingExtensions4D.Frame.Layers;
-using MelmeVik.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace Program.Tests
 {
-    public class PartConfigurationTests : IDisposable
+    public class PartConfigurationTests : TemporaryApplicationData
     {
-        private readonly string _product = "ProgramTests" + Guid.NewGuid().ToString("N");
-
-        public PartConfigurationTests()
-        {
-            ConfigAppDomain.SetValue("ApplicationData_ProductE72TRMF", _product);
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(ApplicationData.GetApplicationData()))
-            {
-                Directory.Delete(ApplicationData.GetApplicationData(), true);
-            }
-            ConfigAppDomain.SetValue("ApplicationData_ProductE72TRMF", null);
-        }
-
         [Fact]
         public void Repository_SavesItsConfigurations_AndReadsThemBack()
         {

@@ -65,23 +65,8 @@ namespace Program.Tests
     }
 
     [Collection("AppDomain settings")]
-    public class ApplicationDataTests : IDisposable
+    public class ApplicationDataTests : TemporaryApplicationData
     {
-        private readonly string _product = "ProgramTests" + Guid.NewGuid().ToString("N");
-
-        public ApplicationDataTests()
-        {
-            ConfigAppDomain.SetValue("ApplicationData_ProductE72TRMF", _product);
-            ConfigAppDomain.SetValue("ApplicationData_SubProductE72TRMF", "Tool");
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(ApplicationData.GetApplicationData(), true);
-            ConfigAppDomain.SetValue("ApplicationData_ProductE72TRMF", null);
-            ConfigAppDomain.SetValue("ApplicationData_SubProductE72TRMF", null);
-        }
-
         public class Settings
         {
             public string Name { get; set; }

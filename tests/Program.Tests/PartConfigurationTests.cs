@@ -10,6 +10,7 @@ using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
 using MelmeVik.Revit.FramingExtensions4D.Frame.Layers;
+using MelmeVik.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace Program.Tests
@@ -17,21 +18,23 @@ namespace Program.Tests
     public class PartConfigurationTests : TemporaryApplicationData
     {
         [Fact]
-        public void Repository_SavesItsConfigurations_AndReadsThemBack()
+        public void Repository_SavesItsConfigurations_AndReadsThemBack_AndACancelledCopyIsDropped()
         {
             var repository = new GenericRepository<SheathingConfigurationVM>("sheathing.xml");
             var original = repository.Configurations.Single();
             original.HideUnusedTabs = true;
             var copy = repository.AddCopy(original, "Exterior");
             repository.Save();
+            repository.AddCopy(copy, "Not saved");
 
-            var read = new GenericRepository<SheathingConfigurationVM>("sheathing.xml");
+            // Reloaded from the file, as the configuration window does when it closes other than by OK.
+            var read = repository.GetConfigBaseInfo(true);
 
-            Assert.Equal(new[] { "Default", "Exterior" }, read.GetConfigBaseInfo(false).Select(c => c.ConfigurationName));
+            Assert.Equal(new[] { "Default", "Exterior" }, read.Select(c => c.ConfigurationName));
             Assert.NotEqual(original.GUID, copy.GUID);
-            Assert.True(read.Get(copy.GUID).HideUnusedTabs);
-            Assert.True(read.Delete(copy.GUID));
-            Assert.False(read.Delete(original.GUID));
+            Assert.True(repository.Get(copy.GUID).HideUnusedTabs);
+            Assert.True(repository.Delete(copy.GUID));
+            Assert.False(repository.Delete(original.GUID));
         }
 
         private static WallType AddWallType(Document document)
@@ -67,7 +70,7 @@ namespace Program.Tests
         public void SheathingConfigurations_AddedRenamedAndDeleted_KeepTheLinksInStep_AndPersist()
         {
             var document = new Document();
-            var wallType = AddWallType(document);
+            AddWallType(document);
             var config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
             var outer = config.HostTypes[0].Layers[1];
             var inner = config.HostTypes[0].Layers[3];
@@ -90,7 +93,7 @@ namespace Program.Tests
             config.Persist();
             var read = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
 
-            Assert.Equal("1:" + osb.GUID, wallType.LookupParameter(FrameHostTypesMegaConfig.LinksParameterName).AsString());
+            Assert.True(System.IO.File.Exists(ApplicationData.GetFilePath(FrameHostTypesMegaConfig.LinksFileName)));
             Assert.Equal("OSB 15", read.HostTypes[0].Layers[1].Configuration.Name);
             Assert.Null(read.HostTypes[0].Layers[3].Configuration);
         }

@@ -291,7 +291,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
         /// <summary>
         /// Returns false, not null, when the metadata is not opening metadata, so no window is
-        /// opened.
+        /// opened; null when the window is already open.
         /// </summary>
         public static bool? ShowFormForOpeningsModification<T>(UIApplication uiApp, GenericRepository<T> repository, PartLayerMetadata partLayerMetadata) where T : class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
         {
@@ -302,9 +302,12 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 return false;
             }
 
-            // No null check here: if the window is already open, the shower is null and the next
-            // line throws.
             var shower = InitializeConfigurationWindow(uiApp, repository, true);
+
+            if (shower == null)
+            {
+                return null;
+            }
 
             if (shower.ConfigManager.GetCurentConfigVM().EffectiveConfigurationVm is SheathingConfigurationVM config)
             {

@@ -45,7 +45,10 @@ namespace MelmeVik.CommonControls.UI.TreeConfiguration
 
         private void OnHelpClick(object sender, RoutedEventArgs e)
         {
-            HttpLinkLauncher.OpenLink(HelpUrl);
+            if (!string.IsNullOrEmpty(HelpUrl))
+            {
+                HttpLinkLauncher.OpenLink(HelpUrl);
+            }
         }
     }
 }

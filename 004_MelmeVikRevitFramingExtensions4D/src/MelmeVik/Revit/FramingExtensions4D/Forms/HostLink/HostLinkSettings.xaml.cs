@@ -27,7 +27,9 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms.HostLink
 
         private void OnConfigurationSelected(object sender, SelectionChangedEventArgs e)
         {
-            if (((FrameworkElement)sender).DataContext is FrameLayerLink layer)
+            // The binding sets the box's first selection before it is loaded; only a user's pick
+            // counts.
+            if (((FrameworkElement)sender).IsLoaded && ((FrameworkElement)sender).DataContext is FrameLayerLink layer)
             {
                 FamilyTypeLayersSettings.SelectLayer(LayerSelectionSource.SheathingPaneling, layer);
             }

@@ -8,24 +8,18 @@ using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
 using MelmeVik.Revit.FramingExtensions4D.Frame.Layers;
+using MelmeVik.Utilities.AppDomainUtils;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
 {
     /// <summary>
     /// The links between the layers of a document's host types and the sheathing and part
-    /// configurations. The links are kept on each host type, in its parameter LinksParameterName,
-    /// as "layer index:configuration id" pairs.
+    /// configurations. The links are kept in the application data file LinksFileName, one entry a
+    /// linked layer, with the host type named by its class and name.
     /// </summary>
     public class FrameHostTypesMegaConfig
     {
-        public const string LinksParameterName = "MelmeVik.FrameLayerLinks";
-
-        private readonly Document _document;
-
-        private FrameHostTypesMegaConfig(Document document)
-        {
-            _document = document;
-        }
+        public const string LinksFileName = "FrameLayerLinks.xml";
 
         public ObservableCollection<FrameConfigurationBase> SheathingConfigs { get; } = new ObservableCollection<FrameConfigurationBase>();
 
@@ -39,15 +33,12 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
         /// </summary>
         public static FrameHostTypesMegaConfig GetAllLinkInfo(Document document)
         {
-            var config = new FrameHostTypesMegaConfig(document);
+            var config = new FrameHostTypesMegaConfig();
+            var links = ReadLinks();
             AddConfigs(config.SheathingConfigs, PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>.GetRepository().Configurations);
             AddConfigs(config.PanelingConfigs, PartOrSheathingConfigurationVmRepository<PartConfigurationVM>.GetRepository().Configurations);
             foreach (var hostType in new FilteredElementCollector(document).OfClass(typeof(HostObjAttributes)).Cast<HostObjAttributes>())
             {
-                var links = (hostType.LookupParameter(LinksParameterName).AsString() ?? "")
-                    .Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries)
-                    .Select(link => link.Split(':'))
-                    .ToDictionary(link => int.Parse(link[0]), link => link[1]);
                 var hostTypeLinks = new FrameHostTypeLinks(hostType);
                 var layers = hostType.GetCompoundStructure()?.GetLayers() ?? new List<CompoundStructureLayer>();
                 for (int i = 0; i < layers.Count; i++)
@@ -58,7 +49,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
                         continue;
                     }
                     var available = layerType.Value.IsSheathing() ? config.SheathingConfigs : config.PanelingConfigs;
-                    links.TryGetValue(i, out var guid);
+                    var guid = links.FirstOrDefault(link => link.HostType == hostTypeLinks.Key && link.LayerIndex == i)?.ConfigurationId;
                     hostTypeLinks.Layers.Add(new FrameLayerLink(i, layerType.Value, available) { Configuration = available.FirstOrDefault(c => c.Guid == guid) });
                 }
                 config.HostTypes.Add(hostTypeLinks);
@@ -67,20 +58,20 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
         }
 
         /// <summary>
-        /// Keeps the links on the host types.
+        /// Keeps the links of these host types in the links file, beside those of other host types.
         /// </summary>
         public void Persist()
         {
-            using (var transaction = new Transaction(_document, "Save host links"))
-            {
-                transaction.Start();
-                foreach (var hostType in HostTypes)
-                {
-                    hostType.HostType.LookupParameter(LinksParameterName).Set(string.Join(";",
-                        hostType.Layers.Where(l => l.Configuration != null).Select(l => l.LayerIndex + ":" + l.Configuration.Guid)));
-                }
-                transaction.Commit();
-            }
+            var keys = HostTypes.Select(h => h.Key).ToList();
+            var links = ReadLinks().Where(link => !keys.Contains(link.HostType)).ToList();
+            links.AddRange(HostTypes.SelectMany(h => h.Layers.Where(l => l.Configuration != null)
+                .Select(l => new FrameLayerLinkEntry { HostType = h.Key, LayerIndex = l.LayerIndex, ConfigurationId = l.Configuration.Guid })));
+            ApplicationData.SerializeXml(links, LinksFileName);
+        }
+
+        private static List<FrameLayerLinkEntry> ReadLinks()
+        {
+            return ApplicationData.DeserializeXml(typeof(List<FrameLayerLinkEntry>), LinksFileName) as List<FrameLayerLinkEntry> ?? new List<FrameLayerLinkEntry>();
         }
 
         public void AddNewSheathingConfig(FrameConfigurationBase config) => SheathingConfigs.Add(config);
@@ -170,7 +161,24 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
 
         public string Name => HostType.Name;
 
+        /// <summary>
+        /// The host type in the links file.
+        /// </summary>
+        public string Key => HostType.GetType().Name + ":" + HostType.Name;
+
         public List<FrameLayerLink> Layers { get; } = new List<FrameLayerLink>();
+    }
+
+    /// <summary>
+    /// A linked layer as the links file keeps it.
+    /// </summary>
+    public class FrameLayerLinkEntry
+    {
+        public string HostType { get; set; }
+
+        public int LayerIndex { get; set; }
+
+        public string ConfigurationId { get; set; }
     }
 
     /// <summary>

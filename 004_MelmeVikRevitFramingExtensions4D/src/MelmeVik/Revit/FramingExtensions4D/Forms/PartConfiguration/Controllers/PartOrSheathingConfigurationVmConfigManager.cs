@@ -33,7 +33,8 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers
 
     /// <summary>
     /// The configurations of a repository in the window's menu row: choosing one binds it to the
-    /// window; Save As, Rename and Delete change the repository, which OK saves.
+    /// window; Save As, Rename and Delete change the repository, which OK saves and any other
+    /// close reloads.
     /// </summary>
     public class PartOrSheathingConfigurationVmConfigManager<T> : TreeWindowConfigManager<PartOrSheathingConfigurationTreeWindowVM<T>>
         where T : class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
@@ -63,6 +64,14 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers
             form.menuRename.Click += (sender, args) => Rename();
             form.menuDelete.Click += (sender, args) => Delete();
             form.buttonOk.Click += (sender, args) => _repository.Save();
+            // Closed other than by OK, the repository goes back to what its file holds.
+            form.Closed += (sender, args) =>
+            {
+                if (form.DialogResult != true)
+                {
+                    _repository.GetConfigBaseInfo(true);
+                }
+            };
         }
 
         public ComboBox cbConfigs { get; } = new ComboBox { DisplayMemberPath = nameof(IXmlConfiguration.ConfigurationName), MinWidth = 220 };

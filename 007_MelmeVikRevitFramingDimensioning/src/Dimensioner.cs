@@ -13,14 +13,15 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         public DimensionType DimensionType { get; set; }
 
         /// <summary>
-        /// Creates, in an open transaction, the dimension between two points of the element.
+        /// Creates, in a transaction open on the view's document, the dimension of the element
+        /// along the line from start to end.
         /// </summary>
         public Dimension CreateDimension(View view, Element element, XYZ start, XYZ end)
         {
             var references = new ReferenceArray();
-            references.Append(new Reference(element, start));
-            references.Append(new Reference(element, end));
-            return element.Document.Create.NewDimension(view, Line.CreateBound(start, end), references, DimensionType);
+            references.Append(new Reference(element));
+            references.Append(new Reference(element));
+            return view.Document.Create.NewDimension(view, Line.CreateBound(start, end), references, DimensionType);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using MelmeVik.Common.ValueProviders;
@@ -33,9 +34,9 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         public Dimensioner Dimensioner { get; } = new Dimensioner();
 
         /// <summary>
-        /// Creates, in a transaction, the dimension of the element's extent along the view's right
-        /// direction, from its bounding box, and returns the created dimensions: none when the
-        /// element has no extent in the view.
+        /// Creates, in a transaction on the view's document, the dimension of the element's extent
+        /// along the view's right direction, from the corners of its bounding box, and returns the
+        /// created dimensions: none when the element has no extent in the view.
         /// </summary>
         public IList<Dimension> MeasureElement(Element element, ElementMeasureRule rule, View view)
         {
@@ -47,17 +48,22 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
                 return result;
             }
 
+            // The extent along the direction runs from the smallest projection of the box's
+            // corners on it to the largest.
             var direction = view.RightDirection;
-            var length = (box.Max - box.Min).DotProduct(direction);
-            if (System.Math.Abs(length) < 1e-9)
+            var corners = new[] { box.Min.X, box.Max.X }.SelectMany(x => new[] { box.Min.Y, box.Max.Y }
+                .SelectMany(y => new[] { box.Min.Z, box.Max.Z }.Select(z => new XYZ(x, y, z)))).ToList();
+            var start = corners.OrderBy(corner => corner.DotProduct(direction)).First();
+            var length = corners.Max(corner => corner.DotProduct(direction)) - start.DotProduct(direction);
+            if (length < 1e-9)
             {
                 return result;
             }
 
-            using (var transaction = new Transaction(_uiDoc.Document, "Measure element"))
+            using (var transaction = new Transaction(view.Document, "Measure element"))
             {
                 transaction.Start();
-                result.Add(Dimensioner.CreateDimension(view, element, box.Min, box.Min + direction * length));
+                result.Add(Dimensioner.CreateDimension(view, element, start, start + direction * length));
                 transaction.Commit();
             }
             return result;

@@ -15,22 +15,22 @@ namespace Program.Tests
     public class ElementMeasuringTests
     {
         [Fact]
-        public void Measure_GivesOneDimensionOfTheElementsLength_WithTheRepositorysType()
+        public void Measure_GivesOneDimensionOfTheElementsExtentAlongATurnedView_WithTheRepositorysType()
         {
             var document = new Document();
-            document.ActiveView = document.AddElement(new View());
+            var view = document.AddElement(new View { RightDirection = new XYZ(-System.Math.Sqrt(0.5), System.Math.Sqrt(0.5), 0) });
             var dimensionType = document.AddElement(new DimensionType { Name = "Linear 2.5mm" });
-            var beam = document.AddElement(new Element { BoundingBox = new BoundingBoxXYZ { Min = new XYZ(1, 0, 0), Max = new XYZ(13, 0.5, 1) } });
+            var beam = new Document().AddElement(new Element { BoundingBox = new BoundingBoxXYZ { Min = new XYZ(1, 0, 0), Max = new XYZ(13, 0.5, 1) } });
             var uiApp = new UIApplication(new UIDocument(document));
             var measurer = new SingleElementMeasurerGeneric(new DocumentContainer(uiApp, false, true),
                 new ElementMeasureRule { DimensionType = dimensionType },
-                new DimensionTypesRepository(document), null);
+                new DimensionTypesRepository(document), view);
 
             var dimension = measurer.Measure(beam).Single();
 
-            Assert.Equal(12, dimension.Value.Value, 9);
+            Assert.Equal(12.5 / System.Math.Sqrt(2), dimension.Value.Value, 6);
             Assert.Same(dimensionType, dimension.DimensionType);
-            Assert.Same(document.ActiveView, dimension.View);
+            Assert.Same(view, dimension.View);
             Assert.Null(measurer.Measure(null));
         }
     }

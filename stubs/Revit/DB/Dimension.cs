@@ -1,7 +1,6 @@
 // Stand-in for the Revit host API (Autodesk.Revit.DB.Dimension, DimensionType, Reference,
-// ReferenceArray, Autodesk.Revit.DB.Creation.Document.NewDimension): a dimension measures the
-// distance between its references along its line.
-using System;
+// ReferenceArray, Autodesk.Revit.DB.Creation.Document.NewDimension): a dimension's value is the
+// length of the line it is made along.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -13,16 +12,12 @@ namespace Autodesk.Revit.DB
 
     public class Reference
     {
-        /// <summary>Stand-in: a reference to a point of an element's geometry.</summary>
-        public Reference(Element element, XYZ globalPoint)
+        public Reference(Element element)
         {
             ElementId = element.Id;
-            GlobalPoint = globalPoint;
         }
 
         public ElementId ElementId { get; }
-
-        public XYZ GlobalPoint { get; }
     }
 
     public class ReferenceArray : IEnumerable<Reference>
@@ -50,16 +45,7 @@ namespace Autodesk.Revit.DB
 
         public ReferenceArray References { get; internal set; }
 
-        /// <summary>The distance from the first to the last reference, measured along the line.</summary>
-        public double? Value
-        {
-            get
-            {
-                if (References.Size < 2 || !(Curve is Line line)) return null;
-                var span = References.get_Item(References.Size - 1).GlobalPoint - References.get_Item(0).GlobalPoint;
-                return Math.Abs(span.DotProduct(line.Direction));
-            }
-        }
+        public double? Value { get; internal set; }
     }
 }
 
@@ -79,7 +65,7 @@ namespace Autodesk.Revit.Creation
         public Dimension NewDimension(View view, Line line, ReferenceArray references, DimensionType dimensionType)
         {
             _document.CheckModifiable();
-            return _document.AddElement(new Dimension { View = view, Curve = line, References = references, DimensionType = dimensionType });
+            return _document.AddElement(new Dimension { View = view, Curve = line, References = references, DimensionType = dimensionType, Value = line.Length });
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Revit host program: it does what Revit does for the TrussRT add-in. It builds a
-// stand-in document whose selection holds one family instance per family name given, passes the
-// journal data to the TrussRT command and runs it, then prints what the selected instances hold.
+// stand-in document whose selection holds one family instance per family name given (a 3D grid
+// family's instances have its parameters "trussmode" and "auto"), passes the journal data to the
+// TrussRT command and runs it, then prints what the selected instances hold.
 // Usage: RevitHost <auto: true|false> <truss mode> <family name>...
 using System;
 using System.Collections.Generic;
@@ -27,6 +28,11 @@ namespace RevitHost
                 Name = name,
                 Symbol = document.AddElement(new FamilySymbol { Name = name, Family = document.AddElement(new Family { Name = name }) })
             })).ToList();
+            foreach (var grid in instances.Where(instance => instance.Name.StartsWith("3D RT Grid")))
+            {
+                grid.AddParameter("trussmode");
+                grid.AddParameter("auto");
+            }
             var uiDocument = new UIDocument(document);
             uiDocument.Selection.SetElementIds(instances.Select(instance => instance.Id).ToList());
             var journalData = new Dictionary<string, string> { { "auto", args[0] }, { "trussmode", args[1] } };
@@ -38,7 +44,7 @@ namespace RevitHost
             Console.WriteLine("TrussRT: " + result + (message.Length > 0 ? " (" + message + ")" : ""));
             foreach (var instance in instances)
             {
-                Console.WriteLine(instance.Name + ": trussmode=" + instance.LookupParameter("trussmode").AsString() + ", auto=" + instance.LookupParameter("auto").AsString());
+                Console.WriteLine(instance.Name + ": trussmode=" + instance.LookupParameter("trussmode")?.AsString() + ", auto=" + instance.LookupParameter("auto")?.AsInteger());
             }
             return result == Result.Succeeded ? 0 : 1;
         }

@@ -40,7 +40,13 @@ namespace Program.Tests
         private static FamilyInstance AddInstance(Document document, string familyName)
         {
             var family = document.AddElement(new Family { Name = familyName });
-            return document.AddElement(new FamilyInstance { Symbol = document.AddElement(new FamilySymbol { Family = family }) });
+            var instance = document.AddElement(new FamilyInstance { Symbol = document.AddElement(new FamilySymbol { Family = family }) });
+            if (familyName.StartsWith("3D RT Grid"))
+            {
+                instance.AddParameter("trussmode");
+                instance.AddParameter("auto");
+            }
+            return instance;
         }
 
         private static UIApplication Select(Document document, params Element[] selected)
@@ -62,7 +68,7 @@ namespace Program.Tests
 
             Assert.Equal("Howe", grid.LookupParameter("trussmode").AsString());
             Assert.Equal(1, grid.LookupParameter("auto").AsInteger());
-            Assert.False(other.LookupParameter("trussmode").HasValue);
+            Assert.Null(other.LookupParameter("trussmode"));
             Assert.False(secondGrid.LookupParameter("trussmode").HasValue);
         }
 
@@ -74,17 +80,29 @@ namespace Program.Tests
 
             new Core(Select(document, other)).Modify3DGridInSelection(false, "Fink");
 
-            Assert.False(other.LookupParameter("trussmode").HasValue);
+            Assert.Null(other.LookupParameter("trussmode"));
             Assert.Equal("No 3D grid is selected.", Progress.StatusText);
         }
 
         [Fact]
         public void TrussRtCommand_RunByTheHost_IsRefusedByTheLicenceCheck()
         {
+            var output = new System.IO.StringWriter();
+            var console = System.Console.Out;
+            System.Console.SetOut(output);
             using (var dialogs = new DialogCloser())
             {
-                Assert.Equal(0, RevitHost.Program.Main(new[] { "true", "Howe", "3D RT Grid Roof" }));
+                try
+                {
+                    Assert.Equal(1, RevitHost.Program.Main(new[] { "true", "Howe", "3D RT Grid Roof" }));
+                }
+                finally
+                {
+                    System.Console.SetOut(console);
+                }
 
+                Assert.StartsWith("TrussRT: Cancelled", output.ToString());
+                Assert.Contains("3D RT Grid Roof: trussmode=, auto=0", output.ToString());
                 Assert.EndsWith("You don't have a license for this feature. Please check your Licensing Status.", dialogs.Shown.Single());
             }
         }

@@ -18,14 +18,14 @@ namespace Autodesk.Revit.DB
 
         public BoundingBoxXYZ get_BoundingBox(View view) => BoundingBox;
 
-        /// <summary>The parameter of that name, made on first use, as a family parameter would be.</summary>
-        public Parameter LookupParameter(string name)
+        /// <summary>The element's parameter of that name, or null when it has none.</summary>
+        public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var parameter) ? parameter : null;
+
+        /// <summary>Stand-in only: gives the element a parameter of that name, as its family would.</summary>
+        public Parameter AddParameter(string name)
         {
-            if (!_parameters.TryGetValue(name, out var parameter))
-            {
-                parameter = new Parameter(this, name);
-                _parameters.Add(name, parameter);
-            }
+            var parameter = new Parameter(this, name);
+            _parameters[name] = parameter;
             return parameter;
         }
     }

@@ -17,8 +17,6 @@ namespace Autodesk.Revit.DB
             Create = new Creation.Document(this);
         }
 
-        public string Title { get; set; } = "Project1";
-
         public View ActiveView { get; set; }
 
         public Creation.Document Create { get; }
@@ -60,10 +58,7 @@ namespace Autodesk.Revit.DB
         public Transaction(Document document, string name)
         {
             _document = document;
-            Name = name;
         }
-
-        public string Name { get; }
 
         public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
 
@@ -97,13 +92,10 @@ namespace Autodesk.Revit.DB
         private readonly Element _owner;
         private object _value;
 
-        internal Parameter(Element owner, string name)
+        internal Parameter(Element owner)
         {
             _owner = owner;
-            Name = name;
         }
-
-        public string Name { get; }
 
         public bool HasValue => _value != null;
 
@@ -111,13 +103,9 @@ namespace Autodesk.Revit.DB
 
         public bool Set(int value) => SetValue(value);
 
-        public bool Set(double value) => SetValue(value);
-
         public string AsString() => _value?.ToString();
 
         public int AsInteger() => _value is int i ? i : 0;
-
-        public double AsDouble() => _value is double d ? d : 0;
 
         private bool SetValue(object value)
         {
@@ -141,8 +129,6 @@ namespace Autodesk.Revit.DB
             _elements = _elements.Where(type.IsInstanceOfType);
             return this;
         }
-
-        public IList<Element> ToElements() => _elements.ToList();
 
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
 

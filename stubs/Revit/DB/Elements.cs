@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
         /// <summary>Stand-in only: gives the element a parameter of that name, as its family would.</summary>
         public Parameter AddParameter(string name)
         {
-            var parameter = new Parameter(this, name);
+            var parameter = new Parameter(this);
             _parameters[name] = parameter;
             return parameter;
         }
@@ -52,8 +52,6 @@ namespace Autodesk.Revit.DB
     {
         /// <summary>The view's horizontal direction on screen.</summary>
         public XYZ RightDirection { get; set; } = XYZ.BasisX;
-
-        public XYZ UpDirection { get; set; } = XYZ.BasisY;
     }
 
     public class DetailCurve : Element

@@ -1,5 +1,5 @@
-// Stand-in for the Revit host API (Autodesk.Revit.DB.HostObjAttributes, WallType, FloorType,
-// RoofType, CompoundStructure): host types whose layered structure is a plain list of layers.
+// Stand-in for the Revit host API (Autodesk.Revit.DB.HostObjAttributes, WallType,
+// CompoundStructure): host types whose layered structure is a plain list of layers.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -23,12 +23,10 @@ namespace Autodesk.Revit.DB
         {
             Width = width;
             Function = function;
-            MaterialId = materialId;
         }
 
         public double Width { get; }
         public MaterialFunctionAssignment Function { get; }
-        public ElementId MaterialId { get; }
     }
 
     public class CompoundStructure
@@ -56,14 +54,6 @@ namespace Autodesk.Revit.DB
     }
 
     public class WallType : HostObjAttributes
-    {
-    }
-
-    public class FloorType : HostObjAttributes
-    {
-    }
-
-    public class RoofType : HostObjAttributes
     {
     }
 }

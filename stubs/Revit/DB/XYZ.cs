@@ -6,10 +6,7 @@ namespace Autodesk.Revit.DB
 {
     public class XYZ
     {
-        public static readonly XYZ Zero = new XYZ(0, 0, 0);
         public static readonly XYZ BasisX = new XYZ(1, 0, 0);
-        public static readonly XYZ BasisY = new XYZ(0, 1, 0);
-        public static readonly XYZ BasisZ = new XYZ(0, 0, 1);
 
         public XYZ(double x, double y, double z)
         {

@@ -38,11 +38,7 @@ namespace Autodesk.Revit.UI
 
         public Selection.Selection Selection { get; } = new Selection.Selection();
 
-        public View ActiveView
-        {
-            get => Document.ActiveView;
-            set => Document.ActiveView = value;
-        }
+        public View ActiveView => Document.ActiveView;
     }
 
     public enum Result

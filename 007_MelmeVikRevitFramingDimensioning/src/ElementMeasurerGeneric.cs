@@ -13,22 +13,20 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
     public class ElementMeasurerGeneric
     {
         private readonly UIDocument _uiDoc;
-        private readonly IValueProvider<View> _viewProvider;
 
         /// <summary>
-        /// Measures in the document's active view.
+        /// Measures in the view that MeasureElement is given, else in the document's active view.
         /// </summary>
-        public ElementMeasurerGeneric(UIDocument uiDoc) : this(uiDoc, null)
+        public ElementMeasurerGeneric(UIDocument uiDoc)
         {
+            _uiDoc = uiDoc;
         }
 
         /// <summary>
-        /// Measures in the view that the provider gives, if any.
+        /// The callers hand MeasureElement the provider's view themselves.
         /// </summary>
-        public ElementMeasurerGeneric(UIDocument uiDoc, IValueProvider<View> viewProvider)
+        public ElementMeasurerGeneric(UIDocument uiDoc, IValueProvider<View> viewProvider) : this(uiDoc)
         {
-            _uiDoc = uiDoc;
-            _viewProvider = viewProvider;
         }
 
         public Dimensioner Dimensioner { get; } = new Dimensioner();
@@ -41,7 +39,7 @@ namespace MelmeVik.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         public IList<Dimension> MeasureElement(Element element, ElementMeasureRule rule, View view)
         {
             var result = new List<Dimension>();
-            view = view ?? (_viewProvider != null ? _viewProvider.GetValue() : _uiDoc.ActiveView);
+            view = view ?? _uiDoc.ActiveView;
             var box = element.get_BoundingBox(view);
             if (box == null)
             {

@@ -5,8 +5,10 @@ namespace MelmeVik.Utilities
 {
     public static class StringUtils
     {
-        private static readonly char[] InvalidFileNameChars =
-            Path.GetInvalidFileNameChars().Concat("<>:\"|?*").Except(new[] { '\\', '/' }).ToArray();
+        /// <summary>
+        /// The characters that a file name cannot hold, folder separators included.
+        /// </summary>
+        public static readonly char[] InvalidFileNameChars = Path.GetInvalidFileNameChars().Concat("<>:\"/\\|?*").ToArray();
 
         /// <summary>
         /// Replaces the characters that a file name cannot hold with '_'; folder separators stay, so
@@ -14,7 +16,7 @@ namespace MelmeVik.Utilities
         /// </summary>
         public static string PrepareFileName(string fileName)
         {
-            foreach (var c in InvalidFileNameChars)
+            foreach (var c in InvalidFileNameChars.Except(new[] { '\\', '/' }))
             {
                 fileName = fileName.Replace(c, '_');
             }

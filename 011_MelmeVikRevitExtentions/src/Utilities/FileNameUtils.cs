@@ -1,12 +1,9 @@
-using System.IO;
-using System.Linq;
+using MelmeVik.Utilities;
 
 namespace MelmeVik.Revit.Extentions.Utilities
 {
     public static class FileNameUtils
     {
-        private static readonly char[] InvalidChars = Path.GetInvalidFileNameChars().Concat("<>:\"/\\|?*").ToArray();
-
         /// <summary>
         /// True when the name can name a file; an empty or blank name counts as valid only when
         /// acceptNullOrWhitespace is set.
@@ -17,7 +14,7 @@ namespace MelmeVik.Revit.Extentions.Utilities
             {
                 return acceptNullOrWhitespace;
             }
-            return name.IndexOfAny(InvalidChars) < 0;
+            return name.IndexOfAny(StringUtils.InvalidFileNameChars) < 0;
         }
     }
 }

@@ -23,26 +23,19 @@ namespace MelmeVik.Utilities.SerializationUtils
         }
 
         /// <summary>
-        /// Reads an object of the type from the file. With catchExceptions a failure gives null; with
-        /// useCanDeserializeToCheck a file whose root does not fit the type gives null.
+        /// Reads an object of the type from the file; with useCanDeserializeToCheck a file whose root
+        /// does not fit the type gives null.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string path, bool catchExceptions, bool useCanDeserializeToCheck)
         {
-            try
+            var serializer = new XmlSerializer(oSerializationClass);
+            using (var reader = XmlReader.Create(path))
             {
-                var serializer = new XmlSerializer(oSerializationClass);
-                using (var reader = XmlReader.Create(path))
+                if (useCanDeserializeToCheck && !serializer.CanDeserialize(reader))
                 {
-                    if (useCanDeserializeToCheck && !serializer.CanDeserialize(reader))
-                    {
-                        return null;
-                    }
-                    return serializer.Deserialize(reader);
+                    return null;
                 }
-            }
-            catch (Exception) when (catchExceptions)
-            {
-                return null;
+                return serializer.Deserialize(reader);
             }
         }
     }

@@ -15,8 +15,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         {
             _name = name;
             Guid = guid;
-            ConfigurationType = configurationType;
-            Order = order;
             _displayText = displayText;
         }
 
@@ -27,10 +25,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         }
 
         public string Guid { get; }
-
-        public Config.ConfigurationType ConfigurationType { get; }
-
-        public int Order { get; }
 
         public string DisplayText
         {

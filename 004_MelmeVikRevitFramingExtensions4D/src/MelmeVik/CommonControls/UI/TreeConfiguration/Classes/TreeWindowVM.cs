@@ -4,16 +4,13 @@ using MelmeVik.Wpf.Extensions.ObservableCollections;
 namespace MelmeVik.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
-    /// View model of a settings tree window: the settings it edits and the tree's nodes.
+    /// View model of a settings tree window: the tree's nodes.
     /// </summary>
     public class TreeWindowVM : NotifyPropertyChangedBase
     {
         public TreeWindowVM(object settings)
         {
-            Settings = settings;
         }
-
-        public object Settings { get; }
 
         public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
     }

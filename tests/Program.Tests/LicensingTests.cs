@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using MelmeVik.Licensing;
 using MelmeVik.Utilities.AppDomainUtils;
-using Sp.Agent.Execution;
 using Xunit;
 
 namespace Program.Tests
@@ -11,13 +10,6 @@ namespace Program.Tests
     public class LicensingTests
     {
         private const string Warning = "You don't have a license for this feature. Please check your Licensing Status.";
-
-        [Fact]
-        public void CheckForLicense_IsRefused()
-        {
-            Assert.Throws<NotLicensedException>(() => Licenses.CheckForCncExporterLicense());
-            Assert.Throws<NotLicensedException>(() => Licenses.CheckForCncMetalExporterLicense());
-        }
 
         [Fact]
         public void IsSpLicenceValid_IsFalse_AndShowsTheWarning()

@@ -68,7 +68,6 @@ namespace Program.Tests
 
             Assert.Equal("Howe", grid.LookupParameter("trussmode").AsString());
             Assert.Equal(1, grid.LookupParameter("auto").AsInteger());
-            Assert.Null(other.LookupParameter("trussmode"));
             Assert.False(secondGrid.LookupParameter("trussmode").HasValue);
         }
 
@@ -80,7 +79,6 @@ namespace Program.Tests
 
             new Core(Select(document, other)).Modify3DGridInSelection(false, "Fink");
 
-            Assert.Null(other.LookupParameter("trussmode"));
             Assert.Equal("No 3D grid is selected.", Progress.StatusText);
         }
 

@@ -10,7 +10,8 @@ using MelmeVik.Utilities.AppDomainUtils;
 namespace Ac.Mui
 {
     /// <summary>
-    /// Localised texts from the string tables of an assembly, in the session's desired language.
+    /// Localised texts from the string tables of an assembly, in the desired language kept in the
+    /// AppDomain.
     /// </summary>
     public static class Localization
     {

@@ -25,7 +25,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                 if (settings.MainElementPriorities.Side()) { forSide += "S"; }
                 if (settings.MainElementPriorities.Back()) { forSide += "B"; }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
 

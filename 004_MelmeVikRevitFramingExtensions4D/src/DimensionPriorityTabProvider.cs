@@ -58,8 +58,6 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                     }
                 }
                 catch { }
-                // Side images use a pack URI, unlike the relative paths the other tabs use for
-                // inner images.
                 this.TabOutterImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\"+forSide+".png";
             }
             catch { }

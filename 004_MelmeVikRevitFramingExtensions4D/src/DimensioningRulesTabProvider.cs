@@ -26,7 +26,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                 if (settings.PositioningRule == DimensionPositioningRules.TotalTotalLocal) { forSide += "TL"; }
                 if (settings.PositioningRule == DimensionPositioningRules.NoRule) { forSide += "NS"; }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
         }

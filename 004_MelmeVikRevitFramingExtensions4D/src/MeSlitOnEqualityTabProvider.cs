@@ -23,7 +23,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                 string forSide = "JointDimensions";
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality) { forSide += "J"; }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
         }

@@ -47,7 +47,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                     forSide += "C";
                 }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
         }

@@ -29,7 +29,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                 // Strictly greater: a threshold of exactly 4 selects "DC".
                 if (settings.CutIsOpeningIfBiggerThen > 4) { forSide += "DO"; } else { forSide += "DC"; }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
         }

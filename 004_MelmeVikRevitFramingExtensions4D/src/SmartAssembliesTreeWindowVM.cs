@@ -51,7 +51,6 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
             // This attaches the visibility object's own handler, not this window's, so visibility
             // changes do not rebuild the tab previews.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only priority items present now are subscribed. Items added to the list later do not
             // trigger a refresh.

@@ -27,7 +27,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
                 else
                 if (settings.JoinStandartCuts) { forSide += "J"; }
                 forSide += ".png";
-                this.TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + forSide;
+                this.TabInnerImage = "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\" + forSide;
             }
             catch { }
         }

@@ -36,7 +36,7 @@ namespace MelmeVik.Revit.FramingExtensions4D.Forms
             "WallFraming", "OpeningFrame");
         public TreeNodeInfoVM WallFraming { get => _wallFraming; set => _wallFraming = value; }
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-            "WindowFraming", "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming", "OpeningFrame");
         public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"), "pack://application:,,,/MelmeVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
            "DoorFraming", "DoorFraming");

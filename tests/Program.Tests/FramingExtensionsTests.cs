@@ -75,6 +75,7 @@ namespace Program.Tests
             Assert.Equal("JointDimensionsJ.png", Image(window, typeof(MeSlitOnEqualityTabProvider)));
             Assert.Equal("NotePositioningL.png", Image(window, typeof(NotePositioningTabProvider)));
             Assert.Equal("DimensionPrioritySideOO.png", Image(window, typeof(DimensionPriorityTabProvider), false));
+            Assert.All(window.TreeNodes.SelectMany(n => n.TabsProvider).Cast<TreeViewTabProviderBase>(), tab => Assert.StartsWith("pack://application:", tab.TabInnerImage));
         }
     }
 
@@ -149,6 +150,7 @@ namespace Program.Tests
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
             Assert.EndsWith(@"\Tree\FloorFrame\Noging.png", floor.Nogging.ResourceImage);
             Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
+            Assert.Equal("FloorOpeningFrame", floor.WindowFraming.PreviewResourceImage);
             Assert.False(floor.DoorFraming.IsVisible);
 
             var roof = new TreeNodesInfoVM(FrameHostType.RoofFrame);

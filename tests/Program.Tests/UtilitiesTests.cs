@@ -123,6 +123,13 @@ namespace Program.Tests
 
             Assert.False(File.Exists(ApplicationData.GetFilePath("old.txt")));
             Assert.Equal("content", File.ReadAllText(ApplicationData.GetFilePath("new.txt")));
+
+            ApplicationData.RenameFile("old.txt", "new.txt");
+            Assert.Equal("content", File.ReadAllText(ApplicationData.GetFilePath("new.txt")));
+
+            File.WriteAllText(ApplicationData.GetFileName("old.txt", false), "newer");
+            ApplicationData.RenameFile("old.txt", "new.txt");
+            Assert.Equal("newer", File.ReadAllText(ApplicationData.GetFilePath("new.txt")));
         }
     }
 

@@ -689,16 +689,16 @@ namespace MelmeVik.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Copy then delete, with the target cleared first so File.Copy does not fail on an
-        /// existing file. Any failure is swallowed, which may leave both files or neither changed.
+        /// Copy over the target, then delete the source. Any failure is swallowed: a failed copy
+        /// leaves the target as it was, a failed delete leaves both files.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string pOldAC = GetFileName(pathOld, false);
-                string pNewAc=GetFileName(pathNew, true);
-                System.IO.File.Copy(pOldAC,pNewAc);
+                string pNewAc=GetFileName(pathNew, false);
+                System.IO.File.Copy(pOldAC,pNewAc, true);
                 System.IO.File.Delete(pOldAC);
             }
             catch (Exception)
@@ -771,11 +771,12 @@ namespace MelmeVik.Utilities.AppDomainUtils
 
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            // The destination is cleared first; returns an empty string if the copy fails.
-            string sPath = GetFileName(destinationFileName, true);
+            // The destination is overwritten; returns an empty string if the copy fails, which
+            // leaves the destination as it was.
+            string sPath = GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, sPath);
+                File.Copy(sourceFullFileName, sPath, true);
                 return sPath;
             }
             catch

@@ -231,9 +231,7 @@ namespace MelmeVik.Utilities.AppDomainUtils
             try
             {
                 var helpUrl = GetHelpUrl("");
-                // GetHelpUrl("") returns "" rather than null when no URL is set, so an empty link
-                // is passed on.
-                if(helpUrl != null)
+                if(!string.IsNullOrEmpty(helpUrl))
                 {
                     HttpLinkLauncher.OpenLink(helpUrl);
                 }
